@@ -25,11 +25,10 @@ namespace MILELOR.Cloud.POS
 
         private void FrmUpMsg_Load(object sender, EventArgs e)
         {
-            // The name is relative, so the existence check looks in the current directory while
-            // LoadData loads from the startup folder; both must be the same folder. For ver "1.2"
-            // the name is "upInfo1.2.html".
+            // The page is looked for, loaded and deleted in the startup folder. For ver "1.2" the
+            // name is "upInfo1.2.html".
             string filename = "upInfo" + ver + ".html";
-            if (File.Exists(filename))
+            if (File.Exists(Path.Combine(Application.StartupPath, filename)))
             {
                 try
                 {
@@ -86,7 +85,7 @@ namespace MILELOR.Cloud.POS
         {
             try
             {
-                string filename = "upInfo" + ver + ".html";
+                string filename = Path.Combine(Application.StartupPath, "upInfo" + ver + ".html");
                 if (File.Exists(filename))
                 {
                     File.Delete(filename);

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Threading;
 using System.IO;
 using System.Windows.Forms;
@@ -93,7 +94,20 @@ namespace MILELOR.Cloud.POS
 
         private static bool KillPro(string proname)
         {
-            return false;
+            bool killed = false;
+            foreach (Process process in Process.GetProcessesByName(proname))
+            {
+                try
+                {
+                    process.Kill();
+                    killed = true;
+                }
+                catch (Exception ex)
+                {
+                    Log.WriteLog(typeof(Program), ex);
+                }
+            }
+            return killed;
         }
         /// <summary>
         /// 处理非主线程UI未捕获异常(一般异常--程序不会崩溃，Application.CurrentDomain)

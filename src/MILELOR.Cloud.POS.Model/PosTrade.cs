@@ -1,0 +1,7 @@
+namespace MILELOR.Cloud.POS.Model
+{
+    public enum PosTrade
+    {
+        SelfWeight
+    }
+}

@@ -1,0 +1,7 @@
+namespace MILELOR.Cloud.POS.Model
+{
+    public class Result
+    {
+        public bool bResult { get; set; }
+    }
+}
