@@ -276,8 +276,12 @@ namespace MILELOR.Cloud.POS
 
 		private void FrmbatchUpData_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// Closing this form ends the whole application.
-			Application.Exit();
+			// Closing this form ends the whole application. Application.Exit closes this form
+			// again, with ApplicationExitCall, and that close must not call it once more.
+			if (e.CloseReason != CloseReason.ApplicationExitCall)
+			{
+				Application.Exit();
+			}
 		}
 
 		private void FrmbatchUpData_Load(object sender, EventArgs e)
