@@ -24,7 +24,10 @@ namespace MILELOR.Cloud.POS
 
 		private int itemCount = 0;
 
-		private string oper_date = string.Empty;
+		// One per upload loop (thread), so that loops started by repeated clicks do not overwrite
+		// each other's receipt time.
+		[ThreadStatic]
+		private static string oper_date;
 
 		private PictureBox picWait;
 
@@ -93,7 +96,8 @@ namespace MILELOR.Cloud.POS
 			pageIndex = UtilityHandler.ToIntEx(txtPageIndex.Text);
 			lblwaitWz.Visible = true;
 			picWait.Visible = true;
-			// Each click starts another upload loop, and all loops share the same counters.
+			// Each click starts another upload loop, and all loops share the same counters, which
+			// they increment atomically.
 			Thread thread = new Thread(PosData);
 			// As a background thread it does not keep the process alive after Application.Exit.
 			thread.IsBackground = true;
@@ -112,7 +116,7 @@ namespace MILELOR.Cloud.POS
 				{
 					// Rebuilt for every receipt: the day comes from the picker and the time of
 					// day, with milliseconds, from the clock. The details, master and payment all
-					// copy this one value.
+					// copy this loop's value.
 					oper_date = dtDate.Value.ToShortDateString() + " " + DateTime.Now.ToString("HH:mm:ss.fff");
 					SysPara.Net = true;
 					string sheet_no = BizCommon.GetSheetNo(out meg);
@@ -126,19 +130,27 @@ namespace MILELOR.Cloud.POS
 					Result r = BizUpdata.Instance.UpdataSale(master, list, pay, posDetailPc, true);
 					if (r.bResult)
 					{
-						upNum++;
-						SetUpNum(upNum);
+						SetUpNum(Interlocked.Increment(ref upNum));
 					}
 					else
 					{
-						errNum++;
-						SetUpErrNum(errNum);
+						SetUpErrNum(Interlocked.Increment(ref errNum));
 					}
 				}
 			}
 			catch (Exception ex)
 			{
 				Log.WriteLog(typeof(FrmbatchUpData), ex);
+				// The loop has ended, so the form, unless it is already closed, no longer shows that it
+				// is uploading.
+				if (IsHandleCreated)
+				{
+					Invoke(new ThreadStart(delegate
+					{
+						lblwaitWz.Visible = false;
+						picWait.Visible = false;
+					}));
+				}
 			}
 		}
 

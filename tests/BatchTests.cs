@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using MILELOR.Cloud.POS.Model;
 using Xunit;
@@ -29,6 +30,9 @@ namespace MILELOR.Cloud.POS.Tests
             {
                 open.Dispose();
             }
+            // The upload loops end at their next call on the disposed form; let them, so that none
+            // is still uploading when the runner unloads the tests.
+            Thread.Sleep(300);
         }
 
         private string Text(string name)
@@ -74,6 +78,16 @@ namespace MILELOR.Cloud.POS.Tests
             Assert.Equal(total, Assert.Single((List<pos_pay>)Call("GetPay", "S1", total)).pay_amt);
         }
 
+        [Fact]
+        public void StartClickedAgain_EachLoopsReceiptsKeepOneTime()
+        {
+            Start("5");
+            Start("5");
+            Start("5");
+            Assert.True(Ui.Pump(() => int.Parse(Text("lblNum")) >= 4000, 60));
+            Assert.Equal("0", Text("lblerrNum"));
+        }
+
         [Theory]
         [InlineData("9999", null)]
         [InlineData(null, "http://127.0.0.1:1/")]
@@ -97,6 +111,7 @@ namespace MILELOR.Cloud.POS.Tests
             Start("0");
             Ui.Pump(() => false, 2);
             Assert.Equal(new[] { "0", "0", "0" }, new[] { Text("lblSheetNo"), Text("lblNum"), Text("lblerrNum") });
+            Assert.False(form.Controls.Find("picWait", true)[0].Visible || form.Controls.Find("lblwaitWz", true)[0].Visible);
             string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log", DateTime.Now.ToString("yyyyMMdd") + ".log");
             Assert.Contains("[FrmbatchUpData] System.DivideByZeroException", File.ReadAllText(log));
         }

@@ -22,6 +22,7 @@ namespace MILELOR.Cloud.POS.Tests
 
         private static bool Upload(string sheetNo, List<pos_detail> lines)
         {
+            lines.ForEach(l => l.sheet_no = sheetNo);
             return BizUpdata.Instance.UpdataSale(new pos_master { sheet_no = sheetNo, softid = "1001" }, lines, new List<pos_pay>(), null, true).bResult;
         }
 

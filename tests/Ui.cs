@@ -34,7 +34,7 @@ namespace MILELOR.Cloud.POS.Tests
                     return false;
                 }
                 Application.DoEvents();
-                Thread.Sleep(20);
+                Thread.Sleep(0);
             }
             return true;
         }

@@ -43,10 +43,13 @@ app.MapPost("/sale", (JsonObject r) =>
     JsonObject master = r["master"]!.AsObject();
     string sheetNo = (string?)master["sheet_no"] ?? "";
     int lines = r["details"]?.AsArray().Count ?? 0;
+    bool apart = r["details"]!.AsArray().Concat(r["pays"]!.AsArray())
+        .Any(part => (string?)part!["sheet_no"] != sheetNo || (string?)part["oper_date"] != (string?)master["oper_date"]);
     string key = $"{master["softid"]}|{sheetNo}";
     lock (gate)
     {
-        string? refusal = sheetNo == "" ? "单号为空" : sales.ContainsKey(key) ? "单号已上传：" + sheetNo : lines == 0 ? "没有销售明细" : null;
+        string? refusal = sheetNo == "" ? "单号为空" : sales.ContainsKey(key) ? "单号已上传：" + sheetNo : lines == 0 ? "没有销售明细"
+            : apart ? "明细或付款与主单的单号、时间不符" : null;
         if (refusal != null)
         {
             return Results.Text(refusal, "text/plain; charset=utf-8", statusCode: 400);
