@@ -42,8 +42,9 @@ app.MapPost("/sale", (JsonObject r) =>
 {
     JsonObject master = r["master"]!.AsObject();
     string sheetNo = (string?)master["sheet_no"] ?? "";
-    int lines = r["details"]?.AsArray().Count ?? 0;
-    bool apart = r["details"]!.AsArray().Concat(r["pays"]!.AsArray())
+    JsonArray details = r["details"]?.AsArray() ?? new JsonArray();
+    int lines = details.Count;
+    bool apart = details.Concat(r["pays"]?.AsArray() ?? new JsonArray())
         .Any(part => (string?)part!["sheet_no"] != sheetNo || (string?)part["oper_date"] != (string?)master["oper_date"]);
     string key = $"{master["softid"]}|{sheetNo}";
     lock (gate)
