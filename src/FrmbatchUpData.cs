@@ -20,7 +20,7 @@ namespace MILELOR.Cloud.POS
 
 		private long errNum = 0L;
 
-		private int pageIndex = 10;
+		private int pageSize = 10;
 
 		private int itemCount = 0;
 
@@ -33,7 +33,7 @@ namespace MILELOR.Cloud.POS
 
 		private Bntex btnCancel;
 
-		private Bntex btnAddVip;
+		private Bntex btnStart;
 
 		private Label lblerrNum;
 
@@ -43,7 +43,7 @@ namespace MILELOR.Cloud.POS
 
 		private Label lblwaitWz;
 
-		private TextBox txtPageIndex;
+		private TextBox txtPageSize;
 
 		private Label label5;
 
@@ -89,11 +89,11 @@ namespace MILELOR.Cloud.POS
 			Close();
 		}
 
-		private void btnAddVip_Click(object sender, EventArgs e)
+		private void btnStart_Click(object sender, EventArgs e)
 		{
 			// The text box value becomes the page size, which is the number of detail lines per
 			// receipt.
-			pageIndex = UtilityHandler.ToIntEx(txtPageIndex.Text);
+			pageSize = UtilityHandler.ToIntEx(txtPageSize.Text);
 			lblwaitWz.Visible = true;
 			picWait.Visible = true;
 			// Each click starts another upload loop, and all loops share the same counters, which
@@ -106,7 +106,7 @@ namespace MILELOR.Cloud.POS
 
 		private void PosData()
 		{
-			string meg = string.Empty;
+			string msg = string.Empty;
 			decimal decAmt = 0m;
 			BizSheetNo bizSheet = new BizSheetNo();
 			try
@@ -119,7 +119,7 @@ namespace MILELOR.Cloud.POS
 					// copy this loop's value.
 					oper_date = dtDate.Value.ToShortDateString() + " " + DateTime.Now.ToString("HH:mm:ss.fff");
 					SysPara.Net = true;
-					string sheet_no = BizCommon.GetSheetNo(out meg);
+					string sheet_no = BizCommon.GetSheetNo(out msg);
 					// Must run before GetMaster and GetPay, because it produces the receipt total
 					// they both use.
 					List<pos_detail> list = GetSaleDetail(sheet_no, out decAmt);
@@ -193,13 +193,13 @@ namespace MILELOR.Cloud.POS
 			string text = string.Empty;
 			bi_itemparam item = new bi_itemparam();
 			item.sortid = SysPara.softid;
-			item.pageSize = pageIndex;
+			item.pageSize = pageSize;
 			Random random = new Random();
-			// Picks a random catalogue page below itemCount / pageIndex, e.g. 1000 items at 10 per
+			// Picks a random catalogue page below itemCount / pageSize, e.g. 1000 items at 10 per
 			// page gives pages 0 to 99. If there are fewer items than the page size, the range is
 			// empty and page 0 is always used. A page size of 0 throws DivideByZeroException,
 			// which ends the loop through the catch below.
-			item.pageIndex = random.Next(0, itemCount / pageIndex);
+			item.pageIndex = random.Next(0, itemCount / pageSize);
 			List<bi_item> itemInfo = bizBatchUp.GetitemInfo(item);
 			foreach (bi_item item2 in itemInfo)
 			{
@@ -328,7 +328,7 @@ namespace MILELOR.Cloud.POS
 			label7 = new Label();
 			panelLine3 = new PanelLine(components);
 			label9 = new Label();
-			txtPageIndex = new TextBox();
+			txtPageSize = new TextBox();
 			label5 = new Label();
 			label6 = new Label();
 			label8 = new Label();
@@ -342,13 +342,13 @@ namespace MILELOR.Cloud.POS
 			label1 = new Label();
 			lblMsg = new Label();
 			btnCancel = new Bntex();
-			btnAddVip = new Bntex();
+			btnStart = new Bntex();
 			((ISupportInitialize)picWait).BeginInit();
 			panelLine3.SuspendLayout();
 			panelLine2.SuspendLayout();
 			panelLine1.SuspendLayout();
 			((ISupportInitialize)btnCancel).BeginInit();
-			((ISupportInitialize)btnAddVip).BeginInit();
+			((ISupportInitialize)btnStart).BeginInit();
 			SuspendLayout();
 			picWait.Image = (Image)resources.GetObject("picWait.Image");
 			picWait.Location = new Point(254, 14);
@@ -410,7 +410,7 @@ namespace MILELOR.Cloud.POS
 			panelLine3.BorderColor = Color.FromArgb(165, 172, 181);
 			panelLine3.BorderType = DockStyle.Bottom;
 			panelLine3.Controls.Add(label9);
-			panelLine3.Controls.Add(txtPageIndex);
+			panelLine3.Controls.Add(txtPageSize);
 			panelLine3.Controls.Add(label5);
 			panelLine3.Controls.Add(label6);
 			panelLine3.Controls.Add(label8);
@@ -430,13 +430,13 @@ namespace MILELOR.Cloud.POS
 			label9.Size = new Size(17, 12);
 			label9.TabIndex = 16;
 			label9.Text = "条";
-			txtPageIndex.Location = new Point(122, 15);
-			txtPageIndex.Margin = new Padding(3, 2, 3, 2);
-			txtPageIndex.MaxLength = 5;
-			txtPageIndex.Name = "txtPageIndex";
-			txtPageIndex.Size = new Size(45, 21);
-			txtPageIndex.TabIndex = 11;
-			txtPageIndex.Text = "10";
+			txtPageSize.Location = new Point(122, 15);
+			txtPageSize.Margin = new Padding(3, 2, 3, 2);
+			txtPageSize.MaxLength = 5;
+			txtPageSize.Name = "txtPageSize";
+			txtPageSize.Size = new Size(45, 21);
+			txtPageSize.TabIndex = 11;
+			txtPageSize.Text = "10";
 			label5.AutoSize = true;
 			label5.ForeColor = Color.Silver;
 			label5.Location = new Point(6, 20);
@@ -556,26 +556,26 @@ namespace MILELOR.Cloud.POS
 			btnCancel.Text = "编辑(F2)";
 			btnCancel.TextAlign = ContentAlignment.MiddleCenter;
 			btnCancel.Click += btnCancel_Click;
-			btnAddVip.BorderColor = Color.Transparent;
-			btnAddVip.BorderType = DockStyle.None;
-			btnAddVip.ButtonGotColor = Color.FromArgb(13, 202, 220);
-			btnAddVip.ButtonLostColor = Color.FromArgb(21, 184, 199);
-			btnAddVip.ButtonText = "开始";
-			btnAddVip.CornerRadius = 8;
-			btnAddVip.EnterColor = Color.Green;
-			btnAddVip.Font = new Font("微软雅黑", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			btnAddVip.ForeColor = Color.FromArgb(255, 255, 255);
-			btnAddVip.ForeFont = new Font("微软雅黑", 9f);
-			btnAddVip.Grp = 2;
-			btnAddVip.Location = new Point(157, 474);
-			btnAddVip.Margin = new Padding(3, 2, 3, 2);
-			btnAddVip.Name = "btnAddVip";
-			btnAddVip.Size = new Size(107, 50);
-			btnAddVip.TabIndex = 3;
-			btnAddVip.TabStop = false;
-			btnAddVip.Text = "新增(F4)";
-			btnAddVip.TextAlign = ContentAlignment.MiddleCenter;
-			btnAddVip.Click += btnAddVip_Click;
+			btnStart.BorderColor = Color.Transparent;
+			btnStart.BorderType = DockStyle.None;
+			btnStart.ButtonGotColor = Color.FromArgb(13, 202, 220);
+			btnStart.ButtonLostColor = Color.FromArgb(21, 184, 199);
+			btnStart.ButtonText = "开始";
+			btnStart.CornerRadius = 8;
+			btnStart.EnterColor = Color.Green;
+			btnStart.Font = new Font("微软雅黑", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
+			btnStart.ForeColor = Color.FromArgb(255, 255, 255);
+			btnStart.ForeFont = new Font("微软雅黑", 9f);
+			btnStart.Grp = 2;
+			btnStart.Location = new Point(157, 474);
+			btnStart.Margin = new Padding(3, 2, 3, 2);
+			btnStart.Name = "btnStart";
+			btnStart.Size = new Size(107, 50);
+			btnStart.TabIndex = 3;
+			btnStart.TabStop = false;
+			btnStart.Text = "新增(F4)";
+			btnStart.TextAlign = ContentAlignment.MiddleCenter;
+			btnStart.Click += btnStart_Click;
 			AutoScaleMode = AutoScaleMode.None;
 			BackColor = Color.FromArgb(50, 50, 50);
 			ClientSize = new Size(542, 552);
@@ -590,7 +590,7 @@ namespace MILELOR.Cloud.POS
 			Controls.Add(label10);
 			Controls.Add(lblwaitWz);
 			Controls.Add(btnCancel);
-			Controls.Add(btnAddVip);
+			Controls.Add(btnStart);
 			Controls.Add(picWait);
 			FormBorderStyle = FormBorderStyle.FixedSingle;
 			Margin = new Padding(3, 2, 3, 2);
@@ -609,7 +609,7 @@ namespace MILELOR.Cloud.POS
 			panelLine1.ResumeLayout(false);
 			panelLine1.PerformLayout();
 			((ISupportInitialize)btnCancel).EndInit();
-			((ISupportInitialize)btnAddVip).EndInit();
+			((ISupportInitialize)btnStart).EndInit();
 			ResumeLayout(false);
 			PerformLayout();
 		}

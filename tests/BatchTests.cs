@@ -42,8 +42,8 @@ namespace MILELOR.Cloud.POS.Tests
 
         private void Start(string pageSize)
         {
-            form.Controls.Find("txtPageIndex", true)[0].Text = pageSize;
-            ((Button)form.Controls.Find("btnAddVip", true)[0]).PerformClick();
+            form.Controls.Find("txtPageSize", true)[0].Text = pageSize;
+            ((Button)form.Controls.Find("btnStart", true)[0]).PerformClick();
         }
 
         private object Call(string method, params object[] args)

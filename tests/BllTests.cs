@@ -29,9 +29,9 @@ namespace MILELOR.Cloud.POS.Tests
         [Fact]
         public void Cloud_GivesNewSheetNumbers_AndRefusesEmptyRepeatedOrLinelessSales()
         {
-            string meg;
-            string first = BizCommon.GetSheetNo(out meg);
-            string second = BizCommon.GetSheetNo(out meg);
+            string msg;
+            string first = BizCommon.GetSheetNo(out msg);
+            string second = BizCommon.GetSheetNo(out msg);
             Assert.NotEqual("", first);
             Assert.NotEqual(first, second);
             List<pos_detail> lines = new List<pos_detail> { new pos_detail { item_id = "100001" } };
@@ -54,9 +54,9 @@ namespace MILELOR.Cloud.POS.Tests
         public void Calls_WhenCloudIsUnreachable_GiveEmptyAnswersAndTheReason()
         {
             SysPara.ServerUrl = "http://127.0.0.1:1/";
-            string meg;
-            Assert.Equal("", BizCommon.GetSheetNo(out meg));
-            Assert.NotEqual("", meg);
+            string msg;
+            Assert.Equal("", BizCommon.GetSheetNo(out msg));
+            Assert.NotEqual("", msg);
             Assert.Equal(0, BizBatchUp.GetItemCount());
         }
     }

@@ -12,18 +12,18 @@ namespace MILELOR.Cloud.POS.BLL
         private static readonly HttpClient client = new HttpClient();
 
         /// <summary>
-        /// 从云端取新单号，失败时返回空单号，原因放在meg
+        /// 从云端取新单号，失败时返回空单号，原因放在msg
         /// </summary>
-        public static string GetSheetNo(out string meg)
+        public static string GetSheetNo(out string msg)
         {
-            meg = string.Empty;
+            msg = string.Empty;
             try
             {
                 return (string)Post("sheetno", new { softid = SysPara.softid, branch_no = SysPara.StockNo, jh_no = SysPara.Jh })["sheet_no"];
             }
             catch (Exception ex)
             {
-                meg = ex.GetBaseException().Message;
+                msg = ex.GetBaseException().Message;
                 return string.Empty;
             }
         }
