@@ -108,7 +108,6 @@ namespace MILELOR.Cloud.POS
 		{
 			string msg = string.Empty;
 			decimal decAmt = 0m;
-			BizSheetNo bizSheet = new BizSheetNo();
 			try
 			{
 				// Runs until an exception is thrown or the process exits. Nothing else stops it.
@@ -187,10 +186,8 @@ namespace MILELOR.Cloud.POS
 			List<pos_detail> list = new List<pos_detail>();
 			BizBatchUp bizBatchUp = new BizBatchUp();
 			pos_detail pos_detail = null;
-			bi_item bi_item = null;
 			decimal sale_prc;
-			decimal real_amt = default(decimal);
-			string text = string.Empty;
+			string unit_type = string.Empty;
 			bi_itemparam item = new bi_itemparam();
 			item.sortid = SysPara.softid;
 			item.pageSize = pageSize;
@@ -201,10 +198,8 @@ namespace MILELOR.Cloud.POS
 			// which ends the loop through the catch below.
 			item.pageIndex = random.Next(0, itemCount / pageSize);
 			List<bi_item> itemInfo = bizBatchUp.GetitemInfo(item);
-			foreach (bi_item item2 in itemInfo)
+			foreach (bi_item bi_item in itemInfo)
 			{
-				bi_item = new bi_item();
-				bi_item = item2;
 				pos_detail = new pos_detail();
 				pos_detail.sub_qty = 1m;
 				pos_detail.input_bar = bi_item.item_barcode;
@@ -224,20 +219,19 @@ namespace MILELOR.Cloud.POS
 				pos_detail.sheet_no = sheetNo;
 				pos_detail.sheet_sort = sheet_sort;
 				pos_detail.softid = SysPara.softid.ToStringEx();
-				text = "A";
-				if (text == "A")
+				unit_type = "A";
+				if (unit_type == "A")
 				{
 					pos_detail.unit_no = bi_item.unit_no;
 					pos_detail.unit_pack = 1m;
 				}
-				else if (text == "B")
+				else if (unit_type == "B")
 				{
 					pos_detail.unit_no = bi_item.maxunit_no;
 					pos_detail.unit_pack = bi_item.unit_factor;
 				}
-				pos_detail.unit_type = text;
-				real_amt = 0m;
-				pos_detail.vip_integral = real_amt;
+				pos_detail.unit_type = unit_type;
+				pos_detail.vip_integral = 0m;
 				pos_detail.oper_date = oper_date;
 				list.Add(pos_detail);
 				sheet_sort++;
@@ -271,8 +265,7 @@ namespace MILELOR.Cloud.POS
 		{
 			List<pos_pay> list = new List<pos_pay>();
 			pos_pay pos_pay = null;
-			decimal income = decAmt;
-			income = 0m;
+			decimal income = 0m;
 			pos_pay = new pos_pay();
 			pos_pay.pay_amt = decAmt;
 			// income is 0 here, so pay_type is always "00".
